@@ -77,14 +77,14 @@ namespace eHdmiPhyTesterGui
 
             var containsPulsar = InstrumentSelectionBox.Items.Contains(CmInstrumentE.Pulsar81160A);
             // The comparisons use the combo box display text, so the literal must match how the
-            // item is shown.
-            if (ApplicationSelectionBox.Text == "eARC" && !containsPulsar)
+            // item is shown: its enum member name.
+            if (ApplicationSelectionBox.Text == "Earc" && !containsPulsar)
             {
                 InstrumentSelectionBox.Items.Add(CmInstrumentE.Pulsar81160A);
                 return;
             }
 
-            if (ApplicationSelectionBox.Text != "eARC" && containsPulsar)
+            if (ApplicationSelectionBox.Text != "Earc" && containsPulsar)
             {
                 InstrumentSelectionBox.Items.Remove(CmInstrumentE.Pulsar81160A);
             }
@@ -92,7 +92,7 @@ namespace eHdmiPhyTesterGui
 
         private void UpdateElementAccessibility()
         {
-            EarcTxCheckBox.Enabled = EarcTxFeature && ApplicationSelectionBox.Text == "eARC";
+            EarcTxCheckBox.Enabled = EarcTxFeature && ApplicationSelectionBox.Text == "Earc";
             EarcTxCheckBox.Visible = EarcTxCheckBox.Enabled;
 
             if (!EarcTxCheckBox.Enabled)
@@ -138,7 +138,7 @@ namespace eHdmiPhyTesterGui
                 UseDiffEarcCheckBox.Checked = false;
             }
 
-            if (ApplicationSelectionBox.Text == "eARC")
+            if (ApplicationSelectionBox.Text == "Earc")
             {
                 UseDiffEarcCheckBox.Checked = false;
                 DiffEarcGroupBox.Visible = true;
@@ -340,7 +340,7 @@ namespace eHdmiPhyTesterGui
             UpdateAvailableSelections();
             UpdateElementAccessibility();
 
-            if (ApplicationSelectionBox.Text == "eARC")
+            if (ApplicationSelectionBox.Text == "Earc")
             {
                 UseDiffEarcCheckBox.Text = "Use Differential eARC (81160A)";
                 UseAudioCheckBox.Text = "Use Common Mode eARC";
@@ -363,8 +363,8 @@ namespace eHdmiPhyTesterGui
 
         private void InstrumentSelectionBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // This matches the display text of CmInstrumentE.Dsga.
-            if (InstrumentSelectionBox.Text == "DSGA")
+            // This matches the display text of CmInstrumentE.Dsga, which is its member name.
+            if (InstrumentSelectionBox.Text == "Dsga")
             {
                 m_Tester.InstrumentProperties.UseDsga = true;
             }
