@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using eHdmiPhyTesterGui;
 using TelbeRen.ValiFrame.Base;
 using TelbeRen.ValiFrame.eHdmiPhyTester;
 using Xunit;
