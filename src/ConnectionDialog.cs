@@ -140,7 +140,8 @@ namespace eHdmiPhyTesterGui
 
             if (ApplicationSelectionBox.Text == "Earc")
             {
-                UseDiffEarcCheckBox.Checked = false;
+                // The differential generator keeps its selection while its group is enabled.
+                UseDiffEarcCheckBox.Checked = UseDiffEarcCheckBox.Checked && DiffEarcGroupBox.Enabled;
                 DiffEarcGroupBox.Visible = true;
                 InstrumentSelectionBox.Enabled = false;
                 DsoCheckBox.Checked = false;
