@@ -35,7 +35,7 @@ namespace eHdmiPhyTesterGui
             this.label1 = new System.Windows.Forms.Label();
             this.UseAudioCheckBox = new System.Windows.Forms.CheckBox();
             this.ConnectButton = new TelbeRen.Controls.VFProgressButton();
-            this.DsoGgroupBox = new System.Windows.Forms.GroupBox();
+            this.DsoGroupBox = new System.Windows.Forms.GroupBox();
             this.DsoTextBox = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.DsoCheckBox = new System.Windows.Forms.CheckBox();
@@ -47,7 +47,7 @@ namespace eHdmiPhyTesterGui
             this.DiffEarcAddressTextBox = new System.Windows.Forms.TextBox();
             this.UseDiffEarcCheckBox = new System.Windows.Forms.CheckBox();
             this.AudioGroupBox.SuspendLayout();
-            this.DsoGgroupBox.SuspendLayout();
+            this.DsoGroupBox.SuspendLayout();
             this.HEACeARCSelectionBox.SuspendLayout();
             this.DiffEarcGroupBox.SuspendLayout();
             this.SuspendLayout();
@@ -117,17 +117,17 @@ namespace eHdmiPhyTesterGui
             this.ConnectButton.UseVisualStyleBackColor = true;
             this.ConnectButton.Click += new System.EventHandler(this.ConnectButton_Click);
             // 
-            // DsoGgroupBox
+            // DsoGroupBox
             // 
-            this.DsoGgroupBox.Controls.Add(this.DsoTextBox);
-            this.DsoGgroupBox.Controls.Add(this.label2);
-            this.DsoGgroupBox.Controls.Add(this.DsoCheckBox);
-            this.DsoGgroupBox.Location = new System.Drawing.Point(10, 295);
-            this.DsoGgroupBox.Name = "DsoGgroupBox";
-            this.DsoGgroupBox.Size = new System.Drawing.Size(386, 97);
-            this.DsoGgroupBox.TabIndex = 6;
-            this.DsoGgroupBox.TabStop = false;
-            this.DsoGgroupBox.Text = "Analyzer (Real-Time Oscilloscope)";
+            this.DsoGroupBox.Controls.Add(this.DsoTextBox);
+            this.DsoGroupBox.Controls.Add(this.label2);
+            this.DsoGroupBox.Controls.Add(this.DsoCheckBox);
+            this.DsoGroupBox.Location = new System.Drawing.Point(10, 295);
+            this.DsoGroupBox.Name = "DsoGroupBox";
+            this.DsoGroupBox.Size = new System.Drawing.Size(386, 97);
+            this.DsoGroupBox.TabIndex = 6;
+            this.DsoGroupBox.TabStop = false;
+            this.DsoGroupBox.Text = "Analyzer (Real-Time Oscilloscope)";
             // 
             // DsoTextBox
             // 
@@ -236,7 +236,7 @@ namespace eHdmiPhyTesterGui
             this.ClientSize = new System.Drawing.Size(411, 439);
             this.Controls.Add(this.EarcTxCheckBox);
             this.Controls.Add(this.HEACeARCSelectionBox);
-            this.Controls.Add(this.DsoGgroupBox);
+            this.Controls.Add(this.DsoGroupBox);
             this.Controls.Add(this.ConnectButton);
             this.Controls.Add(this.AudioGroupBox);
             this.Controls.Add(this.DiffEarcGroupBox);
@@ -251,8 +251,8 @@ namespace eHdmiPhyTesterGui
             this.Load += new System.EventHandler(this.ConnectionDialog_Load);
             this.AudioGroupBox.ResumeLayout(false);
             this.AudioGroupBox.PerformLayout();
-            this.DsoGgroupBox.ResumeLayout(false);
-            this.DsoGgroupBox.PerformLayout();
+            this.DsoGroupBox.ResumeLayout(false);
+            this.DsoGroupBox.PerformLayout();
             this.HEACeARCSelectionBox.ResumeLayout(false);
             this.DiffEarcGroupBox.ResumeLayout(false);
             this.DiffEarcGroupBox.PerformLayout();
@@ -269,7 +269,7 @@ namespace eHdmiPhyTesterGui
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.CheckBox UseAudioCheckBox;
         private TelbeRen.Controls.VFProgressButton ConnectButton;
-        private System.Windows.Forms.GroupBox DsoGgroupBox;
+        private System.Windows.Forms.GroupBox DsoGroupBox;
         private System.Windows.Forms.TextBox DsoTextBox;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.CheckBox DsoCheckBox;

@@ -345,7 +345,7 @@ namespace eHdmiPhyTesterGui
             {
                 UseDiffEarcCheckBox.Text = "Use Differential eARC (81160A)";
                 UseAudioCheckBox.Text = "Use Common Mode eARC";
-                DsoGgroupBox.Enabled = false;
+                DsoGroupBox.Enabled = false;
                 DsoCheckBox.Checked = false;
                 // Index 2 is Pulsar81160A only while the list holds 81150A, DSGA and 81160A in
                 // that order. UpdateAvailableSelections, called above, guarantees that in eARC
@@ -357,7 +357,7 @@ namespace eHdmiPhyTesterGui
             {
                 InstrumentSelectionBox.Enabled = true;
                 UseAudioCheckBox.Text = "Use Audio (81150A / 81160A)";
-                DsoGgroupBox.Enabled = true;
+                DsoGroupBox.Enabled = true;
                 InstrumentSelectionBox.SelectedIndex = 0;
             }
         }
