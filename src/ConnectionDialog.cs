@@ -308,13 +308,13 @@ namespace eHdmiPhyTesterGui
             Close();
         }
 
-        private void RefreshThreadSave()
+        private void RefreshThreadSafe()
         {
             // If not in the same thread
             if (InvokeRequired)
             {
                 // Invoke the same method again but in the main thread
-                Invoke(new ThreadStart(RefreshThreadSave));
+                Invoke(new ThreadStart(RefreshThreadSafe));
                 return;
             }
 
