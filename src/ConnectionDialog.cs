@@ -216,14 +216,14 @@ namespace eHdmiPhyTesterGui
         public string ConnectionString
         {
             // Returns the application name shown in the combo box, not an instrument address.
-            get { return ApplicationSelectionBox.Text; }
+            get => ApplicationSelectionBox.Text;
             set => ApplicationSelectionBox.Text = value;
         }
 
         public string CmInstrumentString
         {
             get => InstrumentSelectionBox.Text;
-            set { InstrumentSelectionBox.Text = value; }
+            set => InstrumentSelectionBox.Text = value;
         }
 
         public bool EarcTxCheckBoxBool
